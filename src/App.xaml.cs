@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace Painel4FourInstaller
+{
+    public partial class App : Application
+    {
+    }
+}
