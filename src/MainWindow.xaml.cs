@@ -11,7 +11,7 @@ namespace Painel4FourInstaller
 
         private async void ApplyFix_Click(object sender, RoutedEventArgs e)
         {
-            ResultText.Text = $"{await CompatibilityFixer.ApplyFixAsync()} of 21 versions set";
+            ResultText.Text = $"{await CompatibilityFixer.ApplyFixAsync()} versions set";
         }
     }
 }
